@@ -172,22 +172,22 @@ BEGIN
     ORDER BY n_sec DESC LIMIT 1;
 END//
 
--- Firma anulada en los registros de encadenamiento de la factura
+-- Firma anulada en los registros de encadenamiento de alta ('ALT') de la factura
 CREATE PROCEDURE ASIGNAR_F_FIRMA_ANULA(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2),
     IN p_factutipo_cod VARCHAR(6), IN p_n_factura DECIMAL(8), IN p_firma_anula VARCHAR(100))
 BEGIN
     UPDATE emp_fac SET firma_anula = p_firma_anula
     WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
-      AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura;
+      AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND tipo_operacion = 'ALT';
 END//
 
--- Firma del último encadenamiento de la factura: p_tipo 'ANU' da la firma anulada, cualquier otro la firma
+-- Del último encadenamiento de alta de la factura, la firma anulada si p_tipo es 'ANU' y si no la firma
 CREATE FUNCTION DAME_F_FIRMA(p_tipo VARCHAR(4000), p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2),
     p_factutipo_cod VARCHAR(6), p_n_factura DECIMAL(8)) RETURNS VARCHAR(4000)
 BEGIN
     RETURN (SELECT IF(p_tipo = 'ANU', firma_anula, firma) FROM emp_fac
             WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
-              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND tipo_operacion = 'ALT'
             ORDER BY n_sec DESC LIMIT 1);
 END//
 

@@ -1,6 +1,10 @@
 using System;
 using System.Data;
 using MySqlConnector;
+using Xunit;
+
+// Las pruebas escriben en las mismas tablas: en paralelo, sus transacciones se esperarían unas a otras
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Dalrazo.Bd.Tests {
     /// <summary>
