@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
@@ -17,6 +18,9 @@ namespace Dalrazo.Bd.Llamadas {
         /// </summary>
         public class Config {
         }
+        // Una fábrica de invocadores por tipo delegado: la reflexión y la compilación se hacen una sola vez
+        private static readonly ConcurrentDictionary<Type, Delegate> fabricas = new ConcurrentDictionary<Type, Delegate>();
+
         /// <summary>
         /// Crea un invocador del delegado T: cada llamada ejecuta sobre cnn, en la transacción de su primer argumento,
         /// la rutina que nombra el NombreAttribute de T, con un parámetro por cada argumento siguiente.
@@ -25,28 +29,34 @@ namespace Dalrazo.Bd.Llamadas {
         /// <param name="p_config">Configuración de la llamada</param>
         public static T Crear<T>(IDbConnection cnn, Config p_config) where T : Delegate {
             if (cnn == null) throw new ArgumentNullException(nameof(cnn));
-            Llamada llamada = new Llamada(cnn, typeof(T));
-            // El cuerpo del invocador pasa los argumentos a Llamada.Ejecutar en un object[], copia las salidas del
-            // array a los parámetros out y devuelve el resultado con el tipo declarado.
+            return ((Func<IDbConnection, T>)fabricas.GetOrAdd(typeof(T), _ => Fabrica<T>()))(cnn);
+        }
+
+        // Compila una función que, dada la conexión, devuelve el invocador. Su cuerpo pasa los argumentos a
+        // Llamada.Ejecutar en un object[], copia las salidas del array a los parámetros out y devuelve el resultado
+        // con el tipo declarado.
+        private static Func<IDbConnection, T> Fabrica<T>() where T : Delegate {
+            Llamada llamada = new Llamada(typeof(T));
+            ParameterExpression cnn = Expression.Parameter(typeof(IDbConnection), "cnn");
             ParameterExpression[] parametros = typeof(T).GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
             ParameterExpression args = Expression.Variable(typeof(object[]), "args");
             ParameterExpression resultado = Expression.Variable(typeof(object), "resultado");
             List<Expression> cuerpo = new List<Expression>();
             cuerpo.Add(Expression.Assign(args, Expression.NewArrayInit(typeof(object),
                 parametros.Skip(1).Select(p => p.IsByRef ? (Expression)Expression.Constant(null) : Expression.Convert(p, typeof(object))))));
-            cuerpo.Add(Expression.Assign(resultado, Expression.Call(Expression.Constant(llamada), nameof(Llamada.Ejecutar), null, parametros[0], args)));
+            cuerpo.Add(Expression.Assign(resultado, Expression.Call(Expression.Constant(llamada), nameof(Llamada.Ejecutar), null, cnn, parametros[0], args)));
             for (int i = 1; i < parametros.Length; i++) {
                 if (parametros[i].IsByRef) cuerpo.Add(Expression.Assign(parametros[i], Expression.Convert(Expression.ArrayIndex(args, Expression.Constant(i - 1)), parametros[i].Type)));
             }
             if (llamada.Devuelve != typeof(void)) cuerpo.Add(Expression.Convert(resultado, llamada.Devuelve));
-            return Expression.Lambda<T>(Expression.Block(llamada.Devuelve, new[] { args, resultado }, cuerpo), parametros).Compile();
+            Expression<T> invocador = Expression.Lambda<T>(Expression.Block(llamada.Devuelve, new[] { args, resultado }, cuerpo), parametros);
+            return Expression.Lambda<Func<IDbConnection, T>>(invocador, cnn).Compile();
         }
 
         /// <summary>
         /// Una rutina de base de datos y la forma de sus parámetros, leídas del tipo delegado
         /// </summary>
         private class Llamada {
-            private readonly IDbConnection cnn;
             private readonly string nombre;
             private readonly ParameterInfo[] parametros;
             private readonly TipoAttribute[] tipos;
@@ -55,8 +65,7 @@ namespace Dalrazo.Bd.Llamadas {
             // Interfaz de las filas cuando la rutina devuelve un IEnumerable de ellas; null si no
             private readonly Type fila;
 
-            internal Llamada(IDbConnection cnn, Type delegado) {
-                this.cnn = cnn;
+            internal Llamada(Type delegado) {
                 nombre = (delegado.GetCustomAttribute<NombreAttribute>() ?? throw new InvalidOperationException(delegado.Name + " no tiene NombreAttribute")).Nombre;
                 MethodInfo firma = delegado.GetMethod("Invoke");
                 parametros = firma.GetParameters().Skip(1).ToArray();
@@ -71,10 +80,10 @@ namespace Dalrazo.Bd.Llamadas {
             }
 
             /// <summary>
-            /// Ejecuta la rutina con args, un valor por parámetro (null en los out), deja en args las salidas y devuelve
+            /// Ejecuta la rutina sobre cnn con args, un valor por parámetro (null en los out), deja en args las salidas y devuelve
             /// el valor de la rutina, sus filas leídas por completo, o null
             /// </summary>
-            public object Ejecutar(IDbTransaction p_transaccion, object[] args) {
+            public object Ejecutar(IDbConnection cnn, IDbTransaction p_transaccion, object[] args) {
                 using (IDbCommand cmd = cnn.CreateCommand()) {
                     cmd.Transaction = p_transaccion;
                     cmd.CommandType = CommandType.StoredProcedure;
