@@ -7,6 +7,44 @@ DROP DATABASE IF EXISTS TBAI_PKG;
 CREATE DATABASE TBAI_PKG CHARACTER SET utf8mb4;
 USE TBAI_PKG;
 
+-- Razones sociales: la de cada empresa (emisor) y la de cada destinatario de factura
+CREATE TABLE rsocial (
+    rsocial_cod VARCHAR(20) NOT NULL PRIMARY KEY,
+    rsocial_nom VARCHAR(200),
+    iso_cod VARCHAR(2),
+    num_id_pais VARCHAR(20),
+    cod_postal VARCHAR(10),
+    direccion VARCHAR(80)
+);
+
+-- Empresas: su razón social y su moneda
+CREATE TABLE emp (
+    empgrupo_cod VARCHAR(4) NOT NULL,
+    emp_cod VARCHAR(4) NOT NULL,
+    rsocial_cod VARCHAR(20) NOT NULL,
+    monedas_cod VARCHAR(4) NOT NULL,
+    PRIMARY KEY (empgrupo_cod, emp_cod)
+);
+
+-- Países: clave del tipo de identificación TicketBAI de sus destinatarios (NULL: NIF español)
+CREATE TABLE pais (
+    iso_cod VARCHAR(2) NOT NULL PRIMARY KEY,
+    clave_id_pais VARCHAR(2)
+);
+
+-- Clases de IVA: clave de operación y, en el desglose por tipo de operación, 'S' servicios o 'E' entrega de bienes
+CREATE TABLE cfivaclase (
+    cfivaclase_cod VARCHAR(2) NOT NULL PRIMARY KEY,
+    clave_oper_iva VARCHAR(2),
+    desglose_oper VARCHAR(1)
+);
+
+-- Tipo de factura (R1 a R4) de cada código de rectificativa facturac.factutipo_rec mayor que 0
+CREATE TABLE tipo_rectificativa (
+    factutipo_rec DECIMAL(4) NOT NULL PRIMARY KEY,
+    tipo_factura VARCHAR(2) NOT NULL
+);
+
 -- Cabecera de factura, con el detalle TicketBAI que graba ASIGNAR_FAC_DETALLE_TBAI
 CREATE TABLE facturac (
     empgrupo_cod VARCHAR(4) NOT NULL,
@@ -15,6 +53,14 @@ CREATE TABLE facturac (
     factutipo_cod VARCHAR(6) NOT NULL,
     n_factura DECIMAL(8) NOT NULL,
     f_factura DATETIME,
+    cfivaclase_cod VARCHAR(2),
+    rsocial_des VARCHAR(20),
+    obser VARCHAR(1000),
+    reg_rec_bi VARCHAR(1),
+    factutipo_rec DECIMAL(4),
+    i_total DECIMAL(14,2),
+    i_avnocob DECIMAL(14,2),
+    i_vnoemp DECIMAL(14,2),
     tipo_factura VARCHAR(2),
     tipo_rectifi VARCHAR(2),
     clave_oper_iva VARCHAR(2),
@@ -45,10 +91,86 @@ CREATE TABLE ia_iv (
     n_factura DECIMAL(8) NOT NULL,
     cfivatimpu_cod VARCHAR(4) NOT NULL,
     cfivatip_cod VARCHAR(2) NOT NULL,
+    pj_iva DECIMAL(8,5),
+    i_basmonemp DECIMAL(14,2),
+    i_ivamonemp DECIMAL(14,2),
     tipo_no_exenta VARCHAR(2),
     causa_exencion VARCHAR(2),
     causa_no_sujecion VARCHAR(2),
     PRIMARY KEY (empgrupo_cod, emp_cod, cfivalibro_cod, factutipo_cod, n_factura, cfivatimpu_cod, cfivatip_cod)
+);
+
+-- Tipos de impuesto: 'S' en condiciones_especiales para las bases a coste (DAME_BASEIMP_ACOSTE)
+CREATE TABLE cfivatip (
+    cfivatimpu_cod VARCHAR(4) NOT NULL,
+    cfivatip_cod VARCHAR(2) NOT NULL,
+    condiciones_especiales VARCHAR(1) NOT NULL,
+    PRIMARY KEY (cfivatimpu_cod, cfivatip_cod)
+);
+
+-- Recargo de equivalencia (_req) de cada impuesto y tipo: en la factura es otra fila de ia_iv con ese código y tipo
+CREATE TABLE ia_tip_re (
+    cfivatimpu_cod VARCHAR(4) NOT NULL,
+    cfivatip_cod VARCHAR(2) NOT NULL,
+    cfivatimpu_req VARCHAR(4) NOT NULL,
+    cfivatip_req VARCHAR(2) NOT NULL,
+    PRIMARY KEY (cfivatimpu_cod, cfivatip_cod)
+);
+
+-- Líneas de albarán (p_tip_vc 'V' ventas, 'C' compras) y la factura que las incluye. Importes en la moneda del
+-- albarán (ext) y en la de la empresa (emp): neto antes del descuento de línea y línea después de él
+CREATE TABLE albaransc (
+    empgrupo_cod VARCHAR(4) NOT NULL,
+    emp_cod VARCHAR(4) NOT NULL,
+    tip_vc VARCHAR(1) NOT NULL,
+    ggalbtip_cod VARCHAR(8) NOT NULL,
+    n_albaran DECIMAL(8) NOT NULL,
+    n_lin VARCHAR(4) NOT NULL,
+    cfivalibro_cod VARCHAR(2),
+    factutipo_cod VARCHAR(6),
+    n_factura DECIMAL(8),
+    f_albaran DATETIME,
+    monedas_cod VARCHAR(4),
+    concepto VARCHAR(250),
+    f_entrega DATETIME,
+    cantidad DECIMAL(14,4),
+    precio DECIMAL(14,4),
+    cfivatimpu_cod VARCHAR(4),
+    cfivatip_cod VARCHAR(2),
+    i_netoext DECIMAL(14,2),
+    i_netoemp DECIMAL(14,2),
+    i_linext DECIMAL(14,2),
+    i_linemp DECIMAL(14,2),
+    i_avnocob DECIMAL(14,2),
+    i_irpf DECIMAL(14,2),
+    PRIMARY KEY (empgrupo_cod, emp_cod, tip_vc, ggalbtip_cod, n_albaran, n_lin)
+);
+
+-- Descuentos ('D') y recargos ('R') de cabecera del albarán, en porcentaje; aplitotal 'S' o 'N'
+CREATE TABLE ggalbdtoc (
+    empgrupo_cod VARCHAR(4) NOT NULL,
+    emp_cod VARCHAR(4) NOT NULL,
+    tip_vc VARCHAR(1) NOT NULL,
+    ggalbtip_cod VARCHAR(8) NOT NULL,
+    n_albaran DECIMAL(8) NOT NULL,
+    n_orden DECIMAL(2) NOT NULL,
+    tipo_dto_rec VARCHAR(1) NOT NULL,
+    pj_dto DECIMAL(5,2) NOT NULL,
+    aplitotal VARCHAR(1) NOT NULL,
+    PRIMARY KEY (empgrupo_cod, emp_cod, tip_vc, ggalbtip_cod, n_albaran, n_orden)
+);
+
+-- Facturas (_r) que rectifica cada factura rectificativa
+CREATE TABLE fac_rectificada (
+    empgrupo_cod VARCHAR(4) NOT NULL,
+    emp_cod VARCHAR(4) NOT NULL,
+    cfivalibro_cod VARCHAR(2) NOT NULL,
+    factutipo_cod VARCHAR(6) NOT NULL,
+    n_factura DECIMAL(8) NOT NULL,
+    cfivalibro_r VARCHAR(2) NOT NULL,
+    factutipo_cod_r VARCHAR(6) NOT NULL,
+    n_factura_r DECIMAL(8) NOT NULL,
+    PRIMARY KEY (empgrupo_cod, emp_cod, cfivalibro_cod, factutipo_cod, n_factura, cfivalibro_r, factutipo_cod_r, n_factura_r)
 );
 
 -- Documentos asociados a la factura (ASIGNAR_GRAFDOC_FACTURA), uno por código de descriptor
@@ -129,6 +251,18 @@ CREATE TABLE TBAI_CONFIG (
     ruta_envio_z VARCHAR(300),
     ruta_respuesta_z VARCHAR(300),
     PRIMARY KEY (empgrupo_cod, emp_cod)
+);
+
+-- Marca que se añade a la descripción de la factura por cada impuesto y tipo aplicado, en cada idioma: la
+-- configuración TicketBAI de la empresa (TBAI_CONFIG) por impuesto, tipo e idioma
+CREATE TABLE TBAI_CONFIG_MARCA (
+    empgrupo_cod VARCHAR(4) NOT NULL,
+    emp_cod VARCHAR(4) NOT NULL,
+    cfivatimpu_cod VARCHAR(4) NOT NULL,
+    cfivatip_cod VARCHAR(2) NOT NULL,
+    idiomas_cod VARCHAR(4) NOT NULL,
+    marca VARCHAR(250) NOT NULL,
+    PRIMARY KEY (empgrupo_cod, emp_cod, cfivatimpu_cod, cfivatip_cod, idiomas_cod)
 );
 
 -- Certificados guardados en la base de datos para la versión que no es web, por empresa y tipo
@@ -311,6 +445,601 @@ END//
 CREATE FUNCTION DAME_VERSION() RETURNS VARCHAR(4000)
 BEGIN
     RETURN (SELECT version FROM tbai_version LIMIT 1);
+END//
+
+-- Emisor: la razón social de la empresa
+CREATE PROCEDURE EMISOR(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), OUT p_rsocial_cod VARCHAR(20), OUT p_rsocial_nom VARCHAR(200))
+BEGIN
+    SELECT r.rsocial_cod, r.rsocial_nom INTO p_rsocial_cod, p_rsocial_nom
+    FROM emp e JOIN rsocial r ON r.rsocial_cod = e.rsocial_cod
+    WHERE e.empgrupo_cod = p_empgrupo_cod AND e.emp_cod = p_emp_cod;
+END//
+
+-- Destinatario: la razón social facturac.rsocial_des, con la clave de identificación de su país (DAME_CLAVE_ID_PAIS)
+CREATE PROCEDURE DESTINATARIO(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2), IN p_factutipo_cod VARCHAR(6),
+    IN p_n_factura DECIMAL(8), OUT p_rsocial_des VARCHAR(20), OUT p_rsocial_nom VARCHAR(200), OUT p_iso_cod VARCHAR(2), OUT p_id_pais VARCHAR(4000),
+    OUT p_num_id_pais VARCHAR(20), OUT p_cod_postal VARCHAR(10), OUT p_direccion VARCHAR(80))
+BEGIN
+    SELECT f.rsocial_des, r.rsocial_nom, r.iso_cod,
+           DAME_CLAVE_ID_PAIS(f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura, f.cfivaclase_cod, r.iso_cod),
+           r.num_id_pais, r.cod_postal, r.direccion
+    INTO p_rsocial_des, p_rsocial_nom, p_iso_cod, p_id_pais, p_num_id_pais, p_cod_postal, p_direccion
+    FROM facturac f JOIN rsocial r ON r.rsocial_cod = f.rsocial_des
+    WHERE f.empgrupo_cod = p_empgrupo_cod AND f.emp_cod = p_emp_cod AND f.cfivalibro_cod = p_cfivalibro_cod
+      AND f.factutipo_cod = p_factutipo_cod AND f.n_factura = p_n_factura;
+END//
+
+-- Clave de identificación del país p_iso_cod (tabla pais); la factura y la clase no intervienen en el sustituto
+CREATE FUNCTION DAME_CLAVE_ID_PAIS(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2), p_iso_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT clave_id_pais FROM pais WHERE iso_cod = p_iso_cod);
+END//
+
+-- Detalle de la factura: su fecha y hora de expedición, observaciones e importe total, y lo que dan las demás rutinas
+-- con la clase de IVA de la factura
+CREATE PROCEDURE DETALLE_FACTURA(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2), IN p_factutipo_cod VARCHAR(6),
+    IN p_n_factura DECIMAL(8), IN p_iso_cod VARCHAR(2), OUT p_varios_destinata VARCHAR(4000), OUT p_emitida_terceros VARCHAR(1),
+    OUT p_f_expedicion DATETIME, OUT p_h_expedicion VARCHAR(4000), OUT p_factura_simplif VARCHAR(4000), OUT p_factura_sust_simp VARCHAR(4000),
+    OUT p_rectificativa VARCHAR(4000), OUT p_obser_fac VARCHAR(1000), OUT p_f_operacion DATETIME, OUT p_descripcion VARCHAR(250),
+    OUT p_importe_total DECIMAL(14,2), OUT p_retencion_sopor DECIMAL(14,2), OUT p_basimp_a_coste DECIMAL(14,2), OUT p_clave_iva_operac VARCHAR(2),
+    OUT p_tipo_desglose VARCHAR(1), OUT p_desglose_oper VARCHAR(1), OUT p_sujeta_sn VARCHAR(4000))
+BEGIN
+    DECLARE v_clase VARCHAR(2);
+    SELECT cfivaclase_cod, DATE(f_factura), DATE_FORMAT(f_factura, '%H:%i:%s'), obser, i_total
+    INTO v_clase, p_f_expedicion, p_h_expedicion, p_obser_fac, p_importe_total
+    FROM facturac WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+      AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura;
+    SET p_varios_destinata = VARIOS_DESTINATARIOS_SN(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase),
+        p_emitida_terceros = DAME_EMITIDA_TERCEROS(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase),
+        p_factura_simplif = FACT_SIMPLIFICADA_SN(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase),
+        p_factura_sust_simp = FACT_SUSTITUCION_SIMPLIFI_SN(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase),
+        p_rectificativa = FACT_RECTIFICATIVA_SN(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase),
+        p_f_operacion = DAME_F_OPERACION(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, p_f_expedicion),
+        p_descripcion = LEFT(DAME_DESCRIPCION(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase), 250),
+        p_retencion_sopor = DAME_RETENCION_SOPORTADA(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura),
+        p_basimp_a_coste = DAME_BASEIMP_ACOSTE(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura),
+        p_clave_iva_operac = DAME_CLAVE_OPER_IVA(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase),
+        p_tipo_desglose = DAME_TIPO_DESGLOSE(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase, p_iso_cod),
+        p_sujeta_sn = FACT_SUJETA_SN(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase);
+    SET p_desglose_oper = DAME_DESGLOSE_OPER(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, v_clase, p_tipo_desglose, p_iso_cod);
+END//
+
+-- No rectificativa: 'F2' si es simplificada, 'F1' si no. Rectificativa: 'R5' si es simplificada; si no, 'R1' cuando
+-- reg_rec_bi no está informado o factutipo_rec no es mayor que 0, y el tipo de tipo_rectificativa cuando lo es
+CREATE FUNCTION DAME_TIPO_FACTURA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT CASE WHEN IFNULL(f.rectificativa, 'N') <> 'S' THEN IF(f.simplificada = 'S', 'F2', 'F1')
+                        WHEN f.simplificada = 'S' THEN 'R5'
+                        WHEN f.reg_rec_bi IS NULL OR IFNULL(f.factutipo_rec, 0) <= 0 THEN 'R1'
+                        ELSE (SELECT t.tipo_factura FROM tipo_rectificativa t WHERE t.factutipo_rec = f.factutipo_rec) END
+            FROM facturac f
+            WHERE f.empgrupo_cod = p_empgrupo_cod AND f.emp_cod = p_emp_cod AND f.cfivalibro_cod = p_cfivalibro_cod
+              AND f.factutipo_cod = p_factutipo_cod AND f.n_factura = p_n_factura);
+END//
+
+-- Tipo de rectificativa de la factura ('S' sustitución, 'I' diferencias); 'N' si no es rectificativa
+CREATE FUNCTION DAME_TIPO_RECTIFI(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT IF(rectificativa = 'S', tipo_rectifi, 'N') FROM facturac
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+-- Las marcas S/N de la factura se leen de facturac, donde las guarda ASIGNAR_FAC_DETALLE_TBAI
+CREATE FUNCTION FACT_RECTIFICATIVA_SN(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT rectificativa FROM facturac
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+CREATE FUNCTION FACT_SIMPLIFICADA_SN(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT simplificada FROM facturac
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+CREATE FUNCTION FACT_SUSTITUCION_SIMPLIFI_SN(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT sustitucion_simplificada FROM facturac
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+CREATE FUNCTION DAME_EMITIDA_TERCEROS(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT emitida_terceros FROM facturac
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+-- 'S' si ningún impuesto de la factura en ia_iv tiene causa de no sujeción
+CREATE FUNCTION FACT_SUJETA_SN(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN IF(EXISTS (SELECT 1 FROM ia_iv WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+                        AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND causa_no_sujecion IS NOT NULL), 'N', 'S');
+END//
+
+-- 'S' si el impuesto p_cfivatimpu_cod/p_cfivatip_cod de la factura tiene causa de exención (p_pj_iva no interviene)
+CREATE FUNCTION FACT_EXENTA_SN(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_pj_iva DECIMAL(8,5)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN IF(EXISTS (SELECT 1 FROM ia_iv WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+                        AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod
+                        AND cfivatip_cod = p_cfivatip_cod AND causa_exencion IS NOT NULL), 'S', 'N');
+END//
+
+-- 'S' si ese impuesto de la factura es sujeto y no exento: no tiene causa de no sujeción ni de exención
+CREATE FUNCTION FACT_NO_EXENTA_SN(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_pj_iva DECIMAL(8,5)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN IF(EXISTS (SELECT 1 FROM ia_iv WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+                        AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod
+                        AND cfivatip_cod = p_cfivatip_cod AND causa_no_sujecion IS NULL AND causa_exencion IS NULL), 'S', 'N');
+END//
+
+CREATE FUNCTION VARIOS_DESTINATARIOS_SN(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN 'N';
+END//
+
+-- Conceptos de las líneas de albarán de la factura, separados por comas
+CREATE FUNCTION DAME_DESCRIPCION(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT GROUP_CONCAT(concepto ORDER BY tip_vc, ggalbtip_cod, n_albaran, n_lin SEPARATOR ', ') FROM albaransc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+-- La menor de la fecha de expedición y las fechas de entrega de las líneas de la factura
+CREATE FUNCTION DAME_F_OPERACION(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_f_expedicion DATETIME) RETURNS DATETIME
+BEGIN
+    RETURN (SELECT MIN(f) FROM (SELECT p_f_expedicion AS f
+                                UNION ALL
+                                SELECT f_entrega FROM albaransc
+                                WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+                                  AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura) fechas);
+END//
+
+-- 'F' desglose de factura si el destinatario es español o no hay; 'O' desglose por tipo de operación si es extranjero
+CREATE FUNCTION DAME_TIPO_DESGLOSE(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2), p_iso_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN IF(IFNULL(p_iso_cod, 'ES') = 'ES', 'F', 'O');
+END//
+
+-- En el desglose por tipo de operación ('O'), el de la clase de IVA; NULL en el desglose de factura
+CREATE FUNCTION DAME_DESGLOSE_OPER(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2), p_tipo_desglose VARCHAR(1), p_iso_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN IF(p_tipo_desglose = 'O', (SELECT desglose_oper FROM cfivaclase WHERE cfivaclase_cod = p_cfivaclase_cod), NULL);
+END//
+
+CREATE FUNCTION DAME_CLAVE_OPER_IVA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT clave_oper_iva FROM cfivaclase WHERE cfivaclase_cod = p_cfivaclase_cod);
+END//
+
+-- Descripción de la factura de esa fecha (DAME_DESCRIPCION) seguida de las marcas de TBAI_CONFIG_MARCA de sus impuestos
+-- en el idioma p_idiomas_cod
+CREATE FUNCTION TBAI_FACTURA_MARCA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_f_factura DATETIME, p_idiomas_cod VARCHAR(4)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT CONCAT_WS(' ', DAME_DESCRIPCION(f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura, f.cfivaclase_cod),
+                             (SELECT GROUP_CONCAT(m.marca ORDER BY m.cfivatimpu_cod, m.cfivatip_cod SEPARATOR ' ')
+                              FROM ia_iv i JOIN TBAI_CONFIG_MARCA m ON m.empgrupo_cod = i.empgrupo_cod AND m.emp_cod = i.emp_cod
+                                   AND m.cfivatimpu_cod = i.cfivatimpu_cod AND m.cfivatip_cod = i.cfivatip_cod AND m.idiomas_cod = p_idiomas_cod
+                              WHERE i.empgrupo_cod = f.empgrupo_cod AND i.emp_cod = f.emp_cod AND i.cfivalibro_cod = f.cfivalibro_cod
+                                AND i.factutipo_cod = f.factutipo_cod AND i.n_factura = f.n_factura))
+            FROM facturac f
+            WHERE f.empgrupo_cod = p_empgrupo_cod AND f.emp_cod = p_emp_cod AND f.cfivalibro_cod = p_cfivalibro_cod
+              AND f.factutipo_cod = p_factutipo_cod AND f.n_factura = p_n_factura AND f.f_factura = p_f_factura);
+END//
+
+-- Impuestos sujetos de la factura (sin causa de no sujeción), sin las filas de recargo, cada uno con el recargo de
+-- equivalencia que le corresponde según ia_tip_re, si la factura lo tiene
+CREATE PROCEDURE DESGLOSE_FAC_SUJETA(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2), IN p_factutipo_cod VARCHAR(6),
+    IN p_n_factura DECIMAL(8))
+BEGIN
+    SELECT i.cfivatimpu_cod, i.cfivatip_cod, i.i_basmonemp, i.pj_iva, i.i_ivamonemp, IF(i.causa_exencion IS NULL, 'N', 'S') AS exenta,
+           i.causa_exencion, i.tipo_no_exenta, r.cfivatimpu_cod AS cfivatimpu_rec, r.cfivatip_cod AS cfivatip_rec, r.pj_iva AS pj_iva_rec,
+           r.i_ivamonemp AS i_ivamonemp_rec, IF(r.cfivatip_cod IS NULL, 'N', 'S') AS operacion_rec
+    FROM ia_iv i
+    LEFT JOIN ia_tip_re t ON t.cfivatimpu_cod = i.cfivatimpu_cod AND t.cfivatip_cod = i.cfivatip_cod
+    LEFT JOIN ia_iv r ON r.empgrupo_cod = i.empgrupo_cod AND r.emp_cod = i.emp_cod AND r.cfivalibro_cod = i.cfivalibro_cod
+         AND r.factutipo_cod = i.factutipo_cod AND r.n_factura = i.n_factura AND r.cfivatimpu_cod = t.cfivatimpu_req AND r.cfivatip_cod = t.cfivatip_req
+    WHERE i.empgrupo_cod = p_empgrupo_cod AND i.emp_cod = p_emp_cod AND i.cfivalibro_cod = p_cfivalibro_cod
+      AND i.factutipo_cod = p_factutipo_cod AND i.n_factura = p_n_factura AND i.causa_no_sujecion IS NULL
+      AND NOT EXISTS (SELECT 1 FROM ia_tip_re s WHERE s.cfivatimpu_req = i.cfivatimpu_cod AND s.cfivatip_req = i.cfivatip_cod)
+    ORDER BY i.cfivatimpu_cod, i.cfivatip_cod;
+END//
+
+-- Impuestos no sujetos de la factura, con su causa
+CREATE PROCEDURE DESGLOSE_FAC_NO_SUJETA(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2), IN p_factutipo_cod VARCHAR(6),
+    IN p_n_factura DECIMAL(8))
+BEGIN
+    SELECT cfivatimpu_cod, cfivatip_cod, causa_no_sujecion AS causa, i_basmonemp FROM ia_iv
+    WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+      AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND causa_no_sujecion IS NOT NULL
+    ORDER BY cfivatimpu_cod, cfivatip_cod;
+END//
+
+-- Porcentaje del impuesto (de IVA o de recargo) p_cfivatimpu_cod/p_cfivatip_cod de la factura; p_pj_iva no interviene
+CREATE FUNCTION DAME_PJ_IVA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_pj_iva DECIMAL(8,5)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT pj_iva FROM ia_iv
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+-- Base del impuesto en ia_iv; el importe recibido no interviene
+CREATE FUNCTION DAME_I_BASMONEMP(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_i_basmonemp DECIMAL(14,2)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i_basmonemp FROM ia_iv
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+-- Cuota del impuesto en ia_iv; el importe recibido no interviene
+CREATE FUNCTION DAME_I_IVAMONEMP(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_i_ivamonemp DECIMAL(14,2)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i_ivamonemp FROM ia_iv
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+-- Causas y tipo de ia_iv, donde las guarda ASIGNAR_FAC_IVA_TBAI; la clase de IVA no interviene
+CREATE FUNCTION DAME_CAUSA_EXENC(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT causa_exencion FROM ia_iv
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+CREATE FUNCTION DAME_CAUSA_NO_SUJETA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT causa_no_sujecion FROM ia_iv
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+CREATE FUNCTION DAME_TIPO_NO_EXENTA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT tipo_no_exenta FROM ia_iv
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura AND cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+-- Suma de las bases de ia_iv de los tipos en condiciones especiales (cfivatip); NULL si la factura no tiene ninguno
+CREATE FUNCTION DAME_BASEIMP_ACOSTE(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT SUM(i.i_basmonemp) FROM ia_iv i
+            JOIN cfivatip c ON c.cfivatimpu_cod = i.cfivatimpu_cod AND c.cfivatip_cod = i.cfivatip_cod AND c.condiciones_especiales = 'S'
+            WHERE i.empgrupo_cod = p_empgrupo_cod AND i.emp_cod = p_emp_cod AND i.cfivalibro_cod = p_cfivalibro_cod
+              AND i.factutipo_cod = p_factutipo_cod AND i.n_factura = p_n_factura);
+END//
+
+CREATE FUNCTION DAME_RETENCION_ARRENDAMIENTO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i_avnocob FROM facturac
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+CREATE FUNCTION DAME_RETENCION_SOPORTADA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i_vnoemp FROM facturac
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
+END//
+
+-- Código de impuesto y tipo del recargo de equivalencia del impuesto en ia_tip_re (la factura no interviene). Los tipos
+-- que empiezan por 11 son los del impuesto de venta revisado: se buscan igual
+CREATE FUNCTION DAME_CFIVATIMPU_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT cfivatimpu_req FROM ia_tip_re WHERE cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+CREATE FUNCTION DAME_CFIVATIP_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT cfivatip_req FROM ia_tip_re WHERE cfivatimpu_cod = p_cfivatimpu_cod AND cfivatip_cod = p_cfivatip_cod);
+END//
+
+-- Porcentaje de la fila de recargo de ia_iv que corresponde al impuesto; NULL si la factura no tiene recargo
+CREATE FUNCTION DAME_PJ_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT r.pj_iva FROM ia_tip_re t JOIN ia_iv r ON r.cfivatimpu_cod = t.cfivatimpu_req AND r.cfivatip_cod = t.cfivatip_req
+            WHERE t.cfivatimpu_cod = p_cfivatimpu_cod AND t.cfivatip_cod = p_cfivatip_cod
+              AND r.empgrupo_cod = p_empgrupo_cod AND r.emp_cod = p_emp_cod AND r.cfivalibro_cod = p_cfivalibro_cod
+              AND r.factutipo_cod = p_factutipo_cod AND r.n_factura = p_n_factura);
+END//
+
+-- Cuota de la fila de recargo de ia_iv que corresponde al impuesto; NULL si la factura no tiene recargo
+CREATE FUNCTION DAME_CUOTA_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_cod VARCHAR(4), p_cfivatip_cod VARCHAR(2)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT r.i_ivamonemp FROM ia_tip_re t JOIN ia_iv r ON r.cfivatimpu_cod = t.cfivatimpu_req AND r.cfivatip_cod = t.cfivatip_req
+            WHERE t.cfivatimpu_cod = p_cfivatimpu_cod AND t.cfivatip_cod = p_cfivatip_cod
+              AND r.empgrupo_cod = p_empgrupo_cod AND r.emp_cod = p_emp_cod AND r.cfivalibro_cod = p_cfivalibro_cod
+              AND r.factutipo_cod = p_factutipo_cod AND r.n_factura = p_n_factura);
+END//
+
+-- Porcentaje del impuesto de la factura al que corresponde el recargo p_cfivatimpu_req/p_cfivatip_req
+CREATE FUNCTION DAME_PJ_IVA_EQUIV(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_cfivatimpu_req VARCHAR(4), p_cfivatip_req VARCHAR(2)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i.pj_iva FROM ia_tip_re t JOIN ia_iv i ON i.cfivatimpu_cod = t.cfivatimpu_cod AND i.cfivatip_cod = t.cfivatip_cod
+            WHERE t.cfivatimpu_req = p_cfivatimpu_req AND t.cfivatip_req = p_cfivatip_req
+              AND i.empgrupo_cod = p_empgrupo_cod AND i.emp_cod = p_emp_cod AND i.cfivalibro_cod = p_cfivalibro_cod
+              AND i.factutipo_cod = p_factutipo_cod AND i.n_factura = p_n_factura);
+END//
+
+-- Recargo de equivalencia del importe p_importe_ext de la línea de albarán, en moneda de la empresa (al cambio de la
+-- línea): el porcentaje de la fila de recargo de la factura para el impuesto de la línea; 0 si no tiene recargo
+CREATE FUNCTION DAME_IMPORTE_IVA_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8), p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4),
+    p_importe_ext DECIMAL(14,2)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT ROUND(p_importe_ext * a.i_netoemp / a.i_netoext
+                         * IFNULL(DAME_PJ_RECARGO(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, a.cfivatimpu_cod, a.cfivatip_cod), 0) / 100, 2)
+            FROM albaransc a
+            WHERE a.empgrupo_cod = p_empgrupo_cod AND a.emp_cod = p_emp_cod AND a.tip_vc = p_tip_vc AND a.ggalbtip_cod = p_ggalbtip_cod
+              AND a.n_albaran = p_n_albaran AND a.n_lin = p_n_lin);
+END//
+
+-- Cuota total del importe de la línea: IVA más recargo de equivalencia, en moneda de la empresa
+CREATE FUNCTION DAME_IMPORTE_TOTAL_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
+    p_n_factura DECIMAL(8), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8), p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4),
+    p_importe_ext DECIMAL(14,2)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT ROUND(p_importe_ext * a.i_netoemp / a.i_netoext
+                         * IFNULL(DAME_PJ_IVA(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, a.cfivatimpu_cod, a.cfivatip_cod, NULL), 0) / 100, 2)
+                   + DAME_IMPORTE_IVA_RECARGO(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, p_tip_vc, p_ggalbtip_cod,
+                                              p_n_albaran, p_n_lin, p_importe_ext)
+            FROM albaransc a
+            WHERE a.empgrupo_cod = p_empgrupo_cod AND a.emp_cod = p_emp_cod AND a.tip_vc = p_tip_vc AND a.ggalbtip_cod = p_ggalbtip_cod
+              AND a.n_albaran = p_n_albaran AND a.n_lin = p_n_lin);
+END//
+
+-- El recargo (DAME_IMPORTE_IVA_RECARGO) y la cuota total con recargo (DAME_IMPORTE_TOTAL_RECARGO) del importe de la línea
+CREATE PROCEDURE DAME_IMPORTES_RECARGO(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2), IN p_factutipo_cod VARCHAR(6),
+    IN p_n_factura DECIMAL(8), IN p_tip_vc VARCHAR(1), IN p_ggalbtip_cod VARCHAR(8), IN p_n_albaran DECIMAL(8), IN p_n_lin VARCHAR(4),
+    IN p_importe_ext DECIMAL(14,2), OUT p_importe_iva_emp DECIMAL(14,2), OUT p_importe_tot_iva_emp DECIMAL(14,2))
+BEGIN
+    SET p_importe_iva_emp = DAME_IMPORTE_IVA_RECARGO(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, p_tip_vc,
+                                                     p_ggalbtip_cod, p_n_albaran, p_n_lin, p_importe_ext),
+        p_importe_tot_iva_emp = DAME_IMPORTE_TOTAL_RECARGO(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, p_tip_vc,
+                                                           p_ggalbtip_cod, p_n_albaran, p_n_lin, p_importe_ext);
+END//
+
+-- Suma de los recargos de equivalencia de las líneas del albarán incluidas en factura, con su signo, sobre el importe de
+-- cada línea menos los descuentos de cabecera, en moneda de la empresa al cambio de la línea (la fecha y las monedas
+-- recibidas no intervienen)
+CREATE FUNCTION DAME_IMPORTE_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
+    p_n_albaran DECIMAL(8), p_f_albaran DATETIME, p_monedas_cod VARCHAR(4), p_monedas_emp VARCHAR(4)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT SUM(DAME_IMPORTE_IVA_RECARGO(empgrupo_cod, emp_cod, cfivalibro_cod, factutipo_cod, n_factura, tip_vc, ggalbtip_cod, n_albaran,
+                                                n_lin, i_linext - DAME_GGALBDTOC_LINEA(empgrupo_cod, emp_cod, tip_vc, ggalbtip_cod, n_albaran,
+                                                n_lin, i_netoext, i_netoemp, i_linext, i_linemp, 'EXT', 2, 'T', 'N', 'D')))
+            FROM albaransc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
+              AND n_albaran = p_n_albaran AND n_factura IS NOT NULL);
+END//
+
+-- Descuentos (p_tipo_dto_rec 'D') o recargos ('R') de cabecera del albarán que corresponden a la línea: la suma de sus
+-- porcentajes sobre el importe de la línea ya descontado su descuento de línea, p_i_linext si p_importe_ext_emp es 'EXT'
+-- y p_i_linemp si no, redondeado a p_n_decim decimales. p_aplitotal_snt 'S' o 'N' toma los de ese aplitotal y 'T' todos.
+-- El sustituto no escribe traza (p_mostrar_traza_sn)
+CREATE FUNCTION DAME_GGALBDTOC_LINEA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
+    p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4), p_i_netoext DECIMAL(14,2), p_i_netoemp DECIMAL(14,2), p_i_linext DECIMAL(14,2),
+    p_i_linemp DECIMAL(14,2), p_importe_ext_emp VARCHAR(4000), p_n_decim DECIMAL(1), p_aplitotal_snt VARCHAR(4000),
+    p_mostrar_traza_sn VARCHAR(4000), p_tipo_dto_rec VARCHAR(4000)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT ROUND(IF(p_importe_ext_emp = 'EXT', p_i_linext, p_i_linemp) * IFNULL(SUM(pj_dto), 0) / 100, p_n_decim) FROM ggalbdtoc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
+              AND n_albaran = p_n_albaran AND tipo_dto_rec = p_tipo_dto_rec AND (p_aplitotal_snt = 'T' OR aplitotal = p_aplitotal_snt));
+END//
+
+-- Descuento de línea (p_i_netoemp menos i_linemp) más descuentos de cabecera de la línea de albarán de esa factura, en
+-- moneda de la empresa
+CREATE FUNCTION DAME_IMPORTE_DESCUENTOS(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
+    p_n_albaran DECIMAL(8), p_n_linea VARCHAR(4), p_i_netoext DECIMAL(14,2), p_i_netoemp DECIMAL(14,2), p_f_albaran DATETIME,
+    p_monedas_cod VARCHAR(4), p_monedas_emp VARCHAR(4), p_facturas_cfivalibro VARCHAR(2), p_facturas_factutipo VARCHAR(6),
+    p_n_factura DECIMAL(8)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT p_i_netoemp - i_linemp + DAME_GGALBDTOC_LINEA(empgrupo_cod, emp_cod, tip_vc, ggalbtip_cod, n_albaran, n_lin, p_i_netoext,
+                                                                 p_i_netoemp, i_linext, i_linemp, 'EMP', 2, 'T', 'N', 'D')
+            FROM albaransc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
+              AND n_albaran = p_n_albaran AND n_lin = p_n_linea AND cfivalibro_cod = p_facturas_cfivalibro
+              AND factutipo_cod = p_facturas_factutipo AND n_factura = p_n_factura);
+END//
+
+-- I_LINEXT de la línea de albarán: ya lleva descontados contado, financiero y comisión
+CREATE FUNCTION DAME_IMPORTE_DTOS_LINEA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
+    p_n_albaran DECIMAL(8), p_n_linea VARCHAR(4), p_f_albaran DATETIME, p_monedas_cod VARCHAR(4), p_monedas_emp VARCHAR(4)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i_linext FROM albaransc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
+              AND n_albaran = p_n_albaran AND n_lin = p_n_linea);
+END//
+
+-- p_i_netoext menos el descuento de línea (i_netoext - i_linext) y, si p_incluir_dtocab_sn es 'S', menos los descuentos
+-- de cabecera (a p_n_decim_doc decimales); pasado a moneda de la empresa al cambio de la línea (1 si p_moneda_doc es
+-- p_moneda_emp) y redondeado a p_n_decim_emp decimales; más p_i_impu si p_incluir_impuestos_sn es 'S'.
+-- p_n_decpr_emp (decimales de precio) no interviene
+CREATE FUNCTION DAME_IMPORTE_TOTAL_LIN_CON_IVA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
+    p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4), p_i_netoext DECIMAL(14,2), p_i_impu DECIMAL(14,2), p_moneda_emp VARCHAR(4),
+    p_n_decim_emp DECIMAL(1), p_n_decpr_emp DECIMAL(1), p_incluir_dtocab_sn VARCHAR(4000), p_incluir_impuestos_sn VARCHAR(4000),
+    p_moneda_doc VARCHAR(4), p_n_decim_doc DECIMAL(1)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT ROUND((p_i_netoext - (i_netoext - i_linext)
+                          - IF(p_incluir_dtocab_sn = 'S', DAME_GGALBDTOC_LINEA(empgrupo_cod, emp_cod, tip_vc, ggalbtip_cod, n_albaran, n_lin, NULL, NULL,
+                                                            p_i_netoext - (i_netoext - i_linext), NULL, 'EXT', p_n_decim_doc, 'T', 'N', 'D'), 0))
+                         * IF(p_moneda_doc = p_moneda_emp, 1, i_netoemp / i_netoext), p_n_decim_emp)
+                   + IF(p_incluir_impuestos_sn = 'S', p_i_impu, 0)
+            FROM albaransc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
+              AND n_albaran = p_n_albaran AND n_lin = p_n_lin);
+END//
+
+CREATE FUNCTION DAME_IMPORTE_LIN_ARRENDA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
+    p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i_avnocob FROM albaransc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
+              AND n_albaran = p_n_albaran AND n_lin = p_n_lin);
+END//
+
+CREATE FUNCTION DAME_IMPORTE_LIN_IRPF(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
+    p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4)) RETURNS DECIMAL(38,10)
+BEGIN
+    RETURN (SELECT i_irpf FROM albaransc
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
+              AND n_albaran = p_n_albaran AND n_lin = p_n_lin);
+END//
+
+-- Detalle de cada línea de albarán facturada, en moneda de la empresa: lo leen FACT_DETALLE_GGALBLIN, FACT_DETALLE_LINEAS y
+-- FACT_DETALLE_LINEAS_CONTROL. base_ext es la línea menos sus descuentos de línea y de cabecera, en moneda del albarán
+CREATE VIEW fac_detalle_linea AS
+SELECT d.*, DAME_IMPORTE_TOTAL_LIN_CON_IVA(d.empgrupo_cod, d.emp_cod, d.tip_vc, d.ggalbtip_cod, d.n_albaran, d.n_lin, d.i_netoext,
+                                           d.iva_recargos - d.recargos, d.moneda_emp, 2, 4, 'S', 'S', d.monedas_cod, 2) AS importe_linea_con_iva,
+       d.importe_linea + d.iva_recargos AS importe_total
+FROM (SELECT b.*,
+             DAME_IMPORTE_IVA_RECARGO(b.empgrupo_cod, b.emp_cod, b.cfivalibro_cod, b.factutipo_cod, b.n_factura, b.tip_vc, b.ggalbtip_cod,
+                                      b.n_albaran, b.n_lin, b.base_ext) AS recargos,
+             DAME_IMPORTE_TOTAL_RECARGO(b.empgrupo_cod, b.emp_cod, b.cfivalibro_cod, b.factutipo_cod, b.n_factura, b.tip_vc, b.ggalbtip_cod,
+                                        b.n_albaran, b.n_lin, b.base_ext) AS iva_recargos
+      FROM (SELECT a.empgrupo_cod, a.emp_cod, a.cfivalibro_cod, a.factutipo_cod, a.n_factura, a.tip_vc, a.ggalbtip_cod, a.n_albaran, a.n_lin,
+                   a.concepto AS descripcion, a.cantidad, a.precio, a.i_netoext, a.monedas_cod, e.monedas_cod AS moneda_emp,
+                   a.i_netoemp - a.i_linemp AS dtos_linea,
+                   DAME_GGALBDTOC_LINEA(a.empgrupo_cod, a.emp_cod, a.tip_vc, a.ggalbtip_cod, a.n_albaran, a.n_lin, a.i_netoext, a.i_netoemp,
+                                        a.i_linext, a.i_linemp, 'EMP', 2, 'T', 'N', 'D') AS dtos_cabecera,
+                   DAME_IMPORTE_DESCUENTOS(a.empgrupo_cod, a.emp_cod, a.tip_vc, a.ggalbtip_cod, a.n_albaran, a.n_lin, a.i_netoext, a.i_netoemp,
+                                           a.f_albaran, a.monedas_cod, e.monedas_cod, a.cfivalibro_cod, a.factutipo_cod, a.n_factura) AS total_descuentos,
+                   DAME_IMPORTE_TOTAL_LIN_CON_IVA(a.empgrupo_cod, a.emp_cod, a.tip_vc, a.ggalbtip_cod, a.n_albaran, a.n_lin, a.i_netoext, NULL,
+                                                  e.monedas_cod, 2, 4, 'S', 'N', a.monedas_cod, 2) AS importe_linea,
+                   a.i_linext - DAME_GGALBDTOC_LINEA(a.empgrupo_cod, a.emp_cod, a.tip_vc, a.ggalbtip_cod, a.n_albaran, a.n_lin, a.i_netoext,
+                                                     a.i_netoemp, a.i_linext, a.i_linemp, 'EXT', 2, 'T', 'N', 'D') AS base_ext
+            FROM albaransc a JOIN emp e ON e.empgrupo_cod = a.empgrupo_cod AND e.emp_cod = a.emp_cod
+            WHERE a.n_factura IS NOT NULL) b) d//
+
+CREATE PROCEDURE FACT_DETALLE_GGALBLIN(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2), IN p_factutipo_cod VARCHAR(6),
+    IN p_n_factura DECIMAL(8))
+BEGIN
+    SELECT ggalbtip_cod, n_albaran, n_lin, descripcion, cantidad, precio, dtos_cabecera, dtos_linea, total_descuentos, importe_linea,
+           importe_linea_con_iva, recargos, iva_recargos, importe_total
+    FROM fac_detalle_linea
+    WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+      AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura
+    ORDER BY tip_vc, ggalbtip_cod, n_albaran, n_lin;
+END//
+
+CREATE PROCEDURE FACT_DETALLE_LINEAS(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2), IN p_factutipo_cod VARCHAR(6),
+    IN p_n_factura DECIMAL(8))
+BEGIN
+    SELECT descripcion, cantidad, precio AS importe_unitario, total_descuentos AS descuento, importe_total
+    FROM fac_detalle_linea
+    WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+      AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura
+    ORDER BY tip_vc, ggalbtip_cod, n_albaran, n_lin;
+END//
+
+CREATE PROCEDURE FACT_DETALLE_LINEAS_CONTROL(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2),
+    IN p_factutipo_cod VARCHAR(6), IN p_n_factura DECIMAL(8))
+BEGIN
+    SELECT ggalbtip_cod, n_albaran, n_lin, descripcion, cantidad, precio AS importe_unitario, total_descuentos AS descuento, importe_total
+    FROM fac_detalle_linea
+    WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+      AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura
+    ORDER BY tip_vc, ggalbtip_cod, n_albaran, n_lin;
+END//
+
+-- Facturas que rectifica la factura (fac_rectificada), con su fecha; p_proceso no interviene
+CREATE PROCEDURE DETALLE_FACT_RECTIFICADAS(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2),
+    IN p_factutipo_cod VARCHAR(6), IN p_n_factura DECIMAL(8), IN p_proceso VARCHAR(80))
+BEGIN
+    SELECT r.empgrupo_cod, r.emp_cod, r.cfivalibro_r AS cfivalibro_cod, r.factutipo_cod_r AS factutipo_cod, r.n_factura_r AS n_factura,
+           f.f_factura AS f_expedicion
+    FROM fac_rectificada r
+    LEFT JOIN facturac f ON f.empgrupo_cod = r.empgrupo_cod AND f.emp_cod = r.emp_cod AND f.cfivalibro_cod = r.cfivalibro_r
+         AND f.factutipo_cod = r.factutipo_cod_r AND f.n_factura = r.n_factura_r
+    WHERE r.empgrupo_cod = p_empgrupo_cod AND r.emp_cod = p_emp_cod AND r.cfivalibro_cod = p_cfivalibro_cod
+      AND r.factutipo_cod = p_factutipo_cod AND r.n_factura = p_n_factura
+    ORDER BY r.cfivalibro_r, r.factutipo_cod_r, r.n_factura_r;
+END//
+
+-- La factura rectificativa misma (ninguna fila si no lo es): sus tipos y la suma de sus bases y cuotas de IVA y de sus
+-- cuotas de recargo (las filas de ia_iv que son recargo según ia_tip_re); p_proceso no interviene
+CREATE PROCEDURE DETALLE_FACT_RECTIFICATIVA(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2),
+    IN p_factutipo_cod VARCHAR(6), IN p_n_factura DECIMAL(8), IN p_proceso VARCHAR(80))
+BEGIN
+    SELECT DAME_TIPO_FACTURA(f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura, f.cfivaclase_cod) AS tipo_factura,
+           DAME_TIPO_RECTIFI(f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura, f.cfivaclase_cod) AS tipo_rectifi,
+           SUM(IF(t.cfivatimpu_req IS NULL, i.i_basmonemp, 0)) AS i_basmonemp, SUM(IF(t.cfivatimpu_req IS NULL, i.i_ivamonemp, 0)) AS i_ivamonemp,
+           SUM(IF(t.cfivatimpu_req IS NULL, 0, i.i_ivamonemp)) AS i_ivamonemp_rec
+    FROM facturac f
+    LEFT JOIN ia_iv i ON i.empgrupo_cod = f.empgrupo_cod AND i.emp_cod = f.emp_cod AND i.cfivalibro_cod = f.cfivalibro_cod
+         AND i.factutipo_cod = f.factutipo_cod AND i.n_factura = f.n_factura
+    LEFT JOIN ia_tip_re t ON t.cfivatimpu_req = i.cfivatimpu_cod AND t.cfivatip_req = i.cfivatip_cod
+    WHERE f.empgrupo_cod = p_empgrupo_cod AND f.emp_cod = p_emp_cod AND f.cfivalibro_cod = p_cfivalibro_cod
+      AND f.factutipo_cod = p_factutipo_cod AND f.n_factura = p_n_factura AND f.rectificativa = 'S'
+    GROUP BY f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura;
+END//
+
+-- Texto de las facturas rectificadas: p_proceso seguido de libro/tipo/número de cada una, separadas por comas; NULL si
+-- la factura no rectifica ninguna
+CREATE FUNCTION DAME_DETALLE_FACT_RECTIFICADAS(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2),
+    p_factutipo_cod VARCHAR(6), p_n_factura DECIMAL(8), p_proceso VARCHAR(80)) RETURNS VARCHAR(4000)
+BEGIN
+    RETURN (SELECT CONCAT_WS(' ', p_proceso, GROUP_CONCAT(CONCAT(cfivalibro_r, '/', factutipo_cod_r, '/', n_factura_r)
+                                                         ORDER BY cfivalibro_r, factutipo_cod_r, n_factura_r SEPARATOR ', '))
+            FROM fac_rectificada
+            WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+              AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura
+            HAVING COUNT(*) > 0);
+END//
+
+-- La primera factura libro/tipo/número que cita p_obser (las observaciones de la factura si es NULL), como las escribe
+-- DAME_DETALLE_FACT_RECTIFICADAS; las tres salidas NULL si no cita ninguna
+CREATE PROCEDURE DAME_FACT_RECTIFICADA_OBSER(IN p_empgrupo_cod VARCHAR(4), IN p_emp_cod VARCHAR(4), IN p_cfivalibro_cod VARCHAR(2),
+    IN p_factutipo_cod VARCHAR(6), IN p_n_factura DECIMAL(8), IN p_obser VARCHAR(1000), OUT p_cfivalibro_r VARCHAR(2),
+    OUT p_factutipo_cod_r VARCHAR(6), OUT p_n_factura_r DECIMAL(8))
+BEGIN
+    DECLARE v_ref VARCHAR(1000);
+    SET v_ref = REGEXP_SUBSTR(IFNULL(p_obser, (SELECT obser FROM facturac
+                                               WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
+                                                 AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura)),
+                              '\\b[[:alnum:]]{1,2}/[[:alnum:]]{1,6}/[0-9]{1,8}\\b');
+    IF v_ref <> '' THEN
+        SET p_cfivalibro_r = SUBSTRING_INDEX(v_ref, '/', 1), p_factutipo_cod_r = SUBSTRING_INDEX(SUBSTRING_INDEX(v_ref, '/', 2), '/', -1),
+            p_n_factura_r = SUBSTRING_INDEX(v_ref, '/', -1);
+    END IF;
 END//
 
 DELIMITER ;
