@@ -866,7 +866,7 @@ BEGIN
 END//
 
 -- Descuento de línea (p_i_netoemp menos i_linemp) más descuentos de cabecera de la línea de albarán de esa factura, en
--- moneda de la empresa
+-- moneda de la empresa, con los importes en esa moneda de la línea (la fecha y las monedas no intervienen)
 CREATE FUNCTION DAME_IMPORTE_DESCUENTOS(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
     p_n_albaran DECIMAL(8), p_n_linea VARCHAR(4), p_i_netoext DECIMAL(14,2), p_i_netoemp DECIMAL(14,2), p_f_albaran DATETIME,
     p_monedas_cod VARCHAR(4), p_monedas_emp VARCHAR(4), p_facturas_cfivalibro VARCHAR(2), p_facturas_factutipo VARCHAR(6),
@@ -880,7 +880,8 @@ BEGIN
               AND factutipo_cod = p_facturas_factutipo AND n_factura = p_n_factura);
 END//
 
--- I_LINEXT de la línea de albarán: ya lleva descontados contado, financiero y comisión
+-- I_LINEXT de la línea de albarán: ya lleva descontados contado, financiero y comisión (la fecha y las monedas no
+-- intervienen: es el importe en la moneda del albarán)
 CREATE FUNCTION DAME_IMPORTE_DTOS_LINEA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
     p_n_albaran DECIMAL(8), p_n_linea VARCHAR(4), p_f_albaran DATETIME, p_monedas_cod VARCHAR(4), p_monedas_emp VARCHAR(4)) RETURNS DECIMAL(38,10)
 BEGIN
