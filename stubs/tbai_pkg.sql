@@ -928,16 +928,14 @@ END//
 -- Detalle de cada línea de albarán facturada, en moneda de la empresa: lo leen FACT_DETALLE_GGALBLIN, FACT_DETALLE_LINEAS y
 -- FACT_DETALLE_LINEAS_CONTROL. base_ext es la línea menos sus descuentos de línea y de cabecera, en moneda del albarán
 CREATE VIEW fac_detalle_linea AS
-SELECT d.*, DAME_IMPORTE_TOTAL_LIN_CON_IVA(d.empgrupo_cod, d.emp_cod, d.tip_vc, d.ggalbtip_cod, d.n_albaran, d.n_lin, d.i_netoext,
-                                           d.iva_recargos - d.recargos, d.moneda_emp, 2, 4, 'S', 'S', d.monedas_cod, 2) AS importe_linea_con_iva,
-       d.importe_linea + d.iva_recargos AS importe_total
+SELECT d.*, d.importe_linea + d.iva_recargos - d.recargos AS importe_linea_con_iva, d.importe_linea + d.iva_recargos AS importe_total
 FROM (SELECT b.*,
              DAME_IMPORTE_IVA_RECARGO(b.empgrupo_cod, b.emp_cod, b.cfivalibro_cod, b.factutipo_cod, b.n_factura, b.tip_vc, b.ggalbtip_cod,
                                       b.n_albaran, b.n_lin, b.base_ext) AS recargos,
              DAME_IMPORTE_TOTAL_RECARGO(b.empgrupo_cod, b.emp_cod, b.cfivalibro_cod, b.factutipo_cod, b.n_factura, b.tip_vc, b.ggalbtip_cod,
                                         b.n_albaran, b.n_lin, b.base_ext) AS iva_recargos
       FROM (SELECT a.empgrupo_cod, a.emp_cod, a.cfivalibro_cod, a.factutipo_cod, a.n_factura, a.tip_vc, a.ggalbtip_cod, a.n_albaran, a.n_lin,
-                   a.concepto AS descripcion, a.cantidad, a.precio, a.i_netoext, a.monedas_cod, e.monedas_cod AS moneda_emp,
+                   a.concepto AS descripcion, a.cantidad, a.precio,
                    a.i_netoemp - a.i_linemp AS dtos_linea,
                    DAME_GGALBDTOC_LINEA(a.empgrupo_cod, a.emp_cod, a.tip_vc, a.ggalbtip_cod, a.n_albaran, a.n_lin, a.i_netoext, a.i_netoemp,
                                         a.i_linext, a.i_linemp, 'EMP', 2, 'T', 'N', 'D') AS dtos_cabecera,
