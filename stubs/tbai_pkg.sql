@@ -593,11 +593,11 @@ BEGIN
     RETURN 'N';
 END//
 
--- Conceptos de las líneas de albarán de la factura, separados por comas
+-- Conceptos de las líneas de albarán de la factura, separados por comas, hasta 4000 caracteres
 CREATE FUNCTION DAME_DESCRIPCION(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
     p_n_factura DECIMAL(8), p_cfivaclase_cod VARCHAR(2)) RETURNS VARCHAR(4000)
 BEGIN
-    RETURN (SELECT GROUP_CONCAT(concepto ORDER BY tip_vc, ggalbtip_cod, n_albaran, n_lin SEPARATOR ', ') FROM albaransc
+    RETURN (SELECT LEFT(GROUP_CONCAT(concepto ORDER BY tip_vc, ggalbtip_cod, n_albaran, n_lin SEPARATOR ', '), 4000) FROM albaransc
             WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
               AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura);
 END//
@@ -634,16 +634,16 @@ BEGIN
 END//
 
 -- Descripción de la factura de esa fecha (DAME_DESCRIPCION) seguida de las marcas de TBAI_CONFIG_MARCA de sus impuestos
--- en el idioma p_idiomas_cod
+-- en el idioma p_idiomas_cod, hasta 4000 caracteres
 CREATE FUNCTION TBAI_FACTURA_MARCA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
     p_n_factura DECIMAL(8), p_f_factura DATETIME, p_idiomas_cod VARCHAR(4)) RETURNS VARCHAR(4000)
 BEGIN
-    RETURN (SELECT CONCAT_WS(' ', DAME_DESCRIPCION(f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura, f.cfivaclase_cod),
-                             (SELECT GROUP_CONCAT(m.marca ORDER BY m.cfivatimpu_cod, m.cfivatip_cod SEPARATOR ' ')
-                              FROM ia_iv i JOIN TBAI_CONFIG_MARCA m ON m.empgrupo_cod = i.empgrupo_cod AND m.emp_cod = i.emp_cod
-                                   AND m.cfivatimpu_cod = i.cfivatimpu_cod AND m.cfivatip_cod = i.cfivatip_cod AND m.idiomas_cod = p_idiomas_cod
-                              WHERE i.empgrupo_cod = f.empgrupo_cod AND i.emp_cod = f.emp_cod AND i.cfivalibro_cod = f.cfivalibro_cod
-                                AND i.factutipo_cod = f.factutipo_cod AND i.n_factura = f.n_factura))
+    RETURN (SELECT LEFT(CONCAT_WS(' ', DAME_DESCRIPCION(f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura, f.cfivaclase_cod),
+                                  (SELECT GROUP_CONCAT(m.marca ORDER BY m.cfivatimpu_cod, m.cfivatip_cod SEPARATOR ' ')
+                                   FROM ia_iv i JOIN TBAI_CONFIG_MARCA m ON m.empgrupo_cod = i.empgrupo_cod AND m.emp_cod = i.emp_cod
+                                        AND m.cfivatimpu_cod = i.cfivatimpu_cod AND m.cfivatip_cod = i.cfivatip_cod AND m.idiomas_cod = p_idiomas_cod
+                                   WHERE i.empgrupo_cod = f.empgrupo_cod AND i.emp_cod = f.emp_cod AND i.cfivalibro_cod = f.cfivalibro_cod
+                                     AND i.factutipo_cod = f.factutipo_cod AND i.n_factura = f.n_factura)), 4000)
             FROM facturac f
             WHERE f.empgrupo_cod = p_empgrupo_cod AND f.emp_cod = p_emp_cod AND f.cfivalibro_cod = p_cfivalibro_cod
               AND f.factutipo_cod = p_factutipo_cod AND f.n_factura = p_n_factura AND f.f_factura = p_f_factura);
@@ -800,12 +800,12 @@ BEGIN
 END//
 
 -- Recargo de equivalencia del importe p_importe_ext de la línea de albarán, en moneda de la empresa (al cambio de la
--- línea): el porcentaje de la fila de recargo de la factura para el impuesto de la línea; 0 si no tiene recargo
+-- línea, 1 si la línea es 0): el porcentaje de la fila de recargo de la factura para el impuesto de la línea; 0 si no tiene recargo
 CREATE FUNCTION DAME_IMPORTE_IVA_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2), p_factutipo_cod VARCHAR(6),
     p_n_factura DECIMAL(8), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8), p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4),
     p_importe_ext DECIMAL(14,2)) RETURNS DECIMAL(38,10)
 BEGIN
-    RETURN (SELECT ROUND(p_importe_ext * a.i_netoemp / a.i_netoext
+    RETURN (SELECT ROUND(p_importe_ext * IFNULL(a.i_netoemp / NULLIF(a.i_netoext, 0), 1)
                          * IFNULL(DAME_PJ_RECARGO(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, a.cfivatimpu_cod, a.cfivatip_cod), 0) / 100, 2)
             FROM albaransc a
             WHERE a.empgrupo_cod = p_empgrupo_cod AND a.emp_cod = p_emp_cod AND a.tip_vc = p_tip_vc AND a.ggalbtip_cod = p_ggalbtip_cod
@@ -817,7 +817,7 @@ CREATE FUNCTION DAME_IMPORTE_TOTAL_RECARGO(p_empgrupo_cod VARCHAR(4), p_emp_cod 
     p_n_factura DECIMAL(8), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8), p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4),
     p_importe_ext DECIMAL(14,2)) RETURNS DECIMAL(38,10)
 BEGIN
-    RETURN (SELECT ROUND(p_importe_ext * a.i_netoemp / a.i_netoext
+    RETURN (SELECT ROUND(p_importe_ext * IFNULL(a.i_netoemp / NULLIF(a.i_netoext, 0), 1)
                          * IFNULL(DAME_PJ_IVA(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, a.cfivatimpu_cod, a.cfivatip_cod, NULL), 0) / 100, 2)
                    + DAME_IMPORTE_IVA_RECARGO(p_empgrupo_cod, p_emp_cod, p_cfivalibro_cod, p_factutipo_cod, p_n_factura, p_tip_vc, p_ggalbtip_cod,
                                               p_n_albaran, p_n_lin, p_importe_ext)
@@ -892,7 +892,7 @@ END//
 
 -- p_i_netoext menos el descuento de línea (i_netoext - i_linext) y, si p_incluir_dtocab_sn es 'S', menos los descuentos
 -- de cabecera (a p_n_decim_doc decimales); pasado a moneda de la empresa al cambio de la línea (1 si p_moneda_doc es
--- p_moneda_emp) y redondeado a p_n_decim_emp decimales; más p_i_impu si p_incluir_impuestos_sn es 'S'.
+-- p_moneda_emp o la línea es 0) y redondeado a p_n_decim_emp decimales; más p_i_impu si p_incluir_impuestos_sn es 'S'.
 -- p_n_decpr_emp (decimales de precio) no interviene
 CREATE FUNCTION DAME_IMPORTE_TOTAL_LIN_CON_IVA(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_tip_vc VARCHAR(1), p_ggalbtip_cod VARCHAR(8),
     p_n_albaran DECIMAL(8), p_n_lin VARCHAR(4), p_i_netoext DECIMAL(14,2), p_i_impu DECIMAL(14,2), p_moneda_emp VARCHAR(4),
@@ -902,7 +902,7 @@ BEGIN
     RETURN (SELECT ROUND((p_i_netoext - (i_netoext - i_linext)
                           - IF(p_incluir_dtocab_sn = 'S', DAME_GGALBDTOC_LINEA(empgrupo_cod, emp_cod, tip_vc, ggalbtip_cod, n_albaran, n_lin, NULL, NULL,
                                                             p_i_netoext - (i_netoext - i_linext), NULL, 'EXT', p_n_decim_doc, 'T', 'N', 'D'), 0))
-                         * IF(p_moneda_doc = p_moneda_emp, 1, i_netoemp / i_netoext), p_n_decim_emp)
+                         * IF(p_moneda_doc = p_moneda_emp, 1, IFNULL(i_netoemp / NULLIF(i_netoext, 0), 1)), p_n_decim_emp)
                    + IF(p_incluir_impuestos_sn = 'S', p_i_impu, 0)
             FROM albaransc
             WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND tip_vc = p_tip_vc AND ggalbtip_cod = p_ggalbtip_cod
@@ -1011,13 +1011,13 @@ BEGIN
     GROUP BY f.empgrupo_cod, f.emp_cod, f.cfivalibro_cod, f.factutipo_cod, f.n_factura;
 END//
 
--- Texto de las facturas rectificadas: p_proceso seguido de libro/tipo/número de cada una, separadas por comas; NULL si
--- la factura no rectifica ninguna
+-- Texto de las facturas rectificadas: p_proceso seguido de libro/tipo/número de cada una, separadas por comas, hasta 4000
+-- caracteres; NULL si la factura no rectifica ninguna
 CREATE FUNCTION DAME_DETALLE_FACT_RECTIFICADAS(p_empgrupo_cod VARCHAR(4), p_emp_cod VARCHAR(4), p_cfivalibro_cod VARCHAR(2),
     p_factutipo_cod VARCHAR(6), p_n_factura DECIMAL(8), p_proceso VARCHAR(80)) RETURNS VARCHAR(4000)
 BEGIN
-    RETURN (SELECT CONCAT_WS(' ', p_proceso, GROUP_CONCAT(CONCAT(cfivalibro_r, '/', factutipo_cod_r, '/', n_factura_r)
-                                                         ORDER BY cfivalibro_r, factutipo_cod_r, n_factura_r SEPARATOR ', '))
+    RETURN (SELECT LEFT(CONCAT_WS(' ', p_proceso, GROUP_CONCAT(CONCAT(cfivalibro_r, '/', factutipo_cod_r, '/', n_factura_r)
+                                                              ORDER BY cfivalibro_r, factutipo_cod_r, n_factura_r SEPARATOR ', ')), 4000)
             FROM fac_rectificada
             WHERE empgrupo_cod = p_empgrupo_cod AND emp_cod = p_emp_cod AND cfivalibro_cod = p_cfivalibro_cod
               AND factutipo_cod = p_factutipo_cod AND n_factura = p_n_factura

@@ -56,6 +56,12 @@ namespace Dalrazo.Bd.Tests {
             Assert.Equal("E", Tbai_pkg.DAME_DESGLOSE_OPER(tr, "G1", "E1", "V", "FV", 1, "EX", "O", "FR"));
             Assert.Equal("02", Tbai_pkg.DAME_CLAVE_OPER_IVA(tr, "G1", "E1", "V", "FV", 1, "EX"));
             Assert.Equal("Tornillos, Montaje (Salbuetsitako eragiketa)", Tbai_pkg.TBAI_FACTURA_MARCA(tr, "G1", "E1", "V", "FV", 1, fecha, "EUS"));
+
+            // Con 200 líneas más, la descripción y la marca se cortan a los 4000 caracteres que pueden devolver
+            Leer("INSERT INTO albaransc (empgrupo_cod, emp_cod, tip_vc, ggalbtip_cod, n_albaran, n_lin, cfivalibro_cod, factutipo_cod, n_factura, concepto) " +
+                 "SELECT 'G1', 'E1', 'V', 'AV', 2, seq, 'V', 'FV', 1, 'Tornillos de acero inoxidable' FROM seq_1_to_200");
+            Assert.Equal(4000, Tbai_pkg.DAME_DESCRIPCION(tr, "G1", "E1", "V", "FV", 1, "GE").Length);
+            Assert.Equal(4000, Tbai_pkg.TBAI_FACTURA_MARCA(tr, "G1", "E1", "V", "FV", 1, fecha, "EUS").Length);
         }
 
         [Fact]

@@ -33,6 +33,11 @@ namespace Dalrazo.Bd.Tests {
             Assert.Equal(103.46m, Tbai_pkg.DAME_IMPORTE_TOTAL_LIN_CON_IVA(tr, "G1", "E1", "V", "AV", 1, "1", 100m, 17.96m, "EUR", 2, 4, "S", "S", "EUR", 2));
             Assert.Equal(6.00m, Tbai_pkg.DAME_IMPORTE_LIN_ARRENDA(tr, "G1", "E1", "V", "AV", 1, "2"));
             Assert.Equal(7.50m, Tbai_pkg.DAME_IMPORTE_LIN_IRPF(tr, "G1", "E1", "V", "AV", 1, "2"));
+
+            // Una línea a 0 (de regalo), en otra moneda: sus importes son 0
+            Leer("INSERT INTO albaransc VALUES ('G1', 'E1', 'V', 'AV', 1, '3', 'V', 'FV', 1, '2026-02-27', 'USD', 'Regalo', '2026-02-27', 1, 0, 'IVA', '21', 0, 0, 0, 0, NULL, NULL)");
+            Tbai_pkg.IFACT_DETALLE_GGALBLIN regalo = Tbai_pkg.FACT_DETALLE_GGALBLIN(tr, "G1", "E1", "V", "FV", 1).Last();
+            Assert.Equal(new object[] { "3", 0m, 0m, 0m }, new object[] { regalo.N_LIN, regalo.IMPORTE_LINEA, regalo.RECARGOS, regalo.IMPORTE_TOTAL });
         }
 
         [Fact]
@@ -74,6 +79,9 @@ namespace Dalrazo.Bd.Tests {
                          new object[] { rectificativa.TIPO_FACTURA, rectificativa.TIPO_RECTIFI, rectificativa.I_BASMONEMP, rectificativa.I_IVAMONEMP,
                                         rectificativa.I_IVAMONEMP_REC });
             Assert.Equal("Rectifica V/FV/1", Tbai_pkg.DAME_DETALLE_FACT_RECTIFICADAS(tr, "G1", "E1", "V", "FV", 3, "Rectifica"));
+            // Una que rectifica 500 facturas: el texto se corta a los 4000 caracteres que puede devolver
+            Leer("INSERT INTO fac_rectificada SELECT 'G1', 'E1', 'V', 'FV', 3, 'V', 'FV', seq FROM seq_2_to_500");
+            Assert.Equal(4000, Tbai_pkg.DAME_DETALLE_FACT_RECTIFICADAS(tr, "G1", "E1", "V", "FV", 3, "Rectifica").Length);
 
             // Sin texto, las observaciones de la factura 3 ("Rectifica V/FV/1")
             Tbai_pkg.DAME_FACT_RECTIFICADA_OBSER(tr, "G1", "E1", "V", "FV", 3, null, out string cfivalibro_r, out string factutipo_cod_r, out int? n_factura_r);
